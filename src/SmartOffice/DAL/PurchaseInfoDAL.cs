@@ -264,7 +264,7 @@ namespace SmartOffice.DAL
                 {
                     model.varPayeeBank = row["varPayeeBank"].ToString();
                 }
-                if (row["varAmount"] != null)
+                if (row["varAmount"] != null && row["varAmount"].ToString() != "")
                 {
                     model.varAmount = Convert.ToDouble(row["varAmount"]);
                 }

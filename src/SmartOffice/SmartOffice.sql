@@ -1,0 +1,62 @@
+create table tbAssetInfo (
+    ID integer primary key autoincrement,
+    varAssetNo varchar(30),
+    varAssetName varchar(150),
+    varAssetType varchar(50),
+    fltBuyPrice decimal,
+    dtBuyDate varchar(20),
+    fltNowPrice decimal,
+    varAssetSupplierName varchar(50),
+    varCheckMan varchar(10),
+    dtCheckDate varchar(20),
+    varCheckResult varchar(50),
+    byteQrcode blob
+);
+
+create table tbPurchaseInfo (
+    ID integer primary key autoincrement,
+    varSupplierCode varchar(30),
+    varSupplierName varchar(150),
+    varSupplierAddress text,
+    varContactName varchar(30),
+    varContactPhone varchar(60),
+    varPayeeName varchar(150),
+    varPayeeAccount varchar(150),
+    varPayeeBank varchar(150),
+    varAmount double,
+    varBillType varchar(60),
+    varBillDate varchar(20)
+);
+
+create table tbSalaryInfo (
+    ID integer primary key autoincrement,
+    varWagesYear varchar(10),
+    varWagesMonth varchar(10),
+    varEmployeNo varchar(20),
+    varEmployeName varchar(20),
+    intBaseWage integer,
+    intJobBenefit integer,
+    intLunchSubsidy integer,
+    intTrafficSubsidy integer,
+    intWorkOvertimeBenefit integer,
+    intAbsenteeismDeduct integer,
+    intWageTotal integer,
+    intMedicareBase integer,
+    intPensionBase integer,
+    intUnemploymentBase integer,
+    intJobInjuryBase integer,
+    intfertilityBase integer,
+    intInsuranceCompayTotal double,
+    intInsurancePersonalTotal double,
+    intInsuranceTotal double,
+    intAccumulationFundCompay integer,
+    intAccumulationFundPersonal integer,
+    intAccumulationFundTotal integer,
+    intWageCostTotal double,
+    intPretax double,
+    floatTaxRate double,
+    intIncometax double,
+    intAftertax double,
+    intRealWages double,
+    varNote varchar(100)
+);
