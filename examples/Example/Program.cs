@@ -35,14 +35,17 @@ namespace Example
             {
                 assets.Add(new AssetInfoModel { varAssetNo = "A-001", varAssetName = "Laptop", varAssetType = "IT", fltBuyPrice = 6999.50m, dtBuyDate = "2026-12-01" });
             }
-            new PurchaseInfoDAL().Add(new PurchaseInfoModel { varSupplierCode = "S-01", varSupplierName = "Paper Supplies Ltd", varAmount = 1250.75, varBillDate = "2026-12-02" });
-            new SalaryInfoDAL().Add(new SalaryInfoModel { varWagesYear = "2026", varWagesMonth = "12", varEmployeNo = "E-07", varEmployeName = "Li Wei", intBaseWage = 8000, intRealWages = 7311.2 });
-
-            Show("Assets numbered A-001", assets.GetList(Search("varAssetNo", "A-001", ConditionType.Equal)), assets.GetRecordCount(Search("varAssetNo", "A-001", ConditionType.Equal)), "varAssetNo", "varAssetName", "fltBuyPrice");
             PurchaseInfoDAL purchases = new PurchaseInfoDAL();
-            Show("Purchase bills from a supplier named like 'Paper'", purchases.GetList(Search("varSupplierName", "Paper", ConditionType.Like)), purchases.GetRecordCount(Search("varSupplierName", "Paper", ConditionType.Like)), "varSupplierName", "varAmount", "varBillDate");
+            purchases.Add(new PurchaseInfoModel { varSupplierCode = "S-01", varSupplierName = "Paper Supplies Ltd", varAmount = 1250.75, varBillDate = "2026-12-02" });
             SalaryInfoDAL salaries = new SalaryInfoDAL();
-            Show("Salaries of 2026", salaries.GetList(Search("varWagesYear", "2026", ConditionType.Equal)), salaries.GetRecordCount(Search("varWagesYear", "2026", ConditionType.Equal)), "varWagesMonth", "varEmployeName", "intRealWages");
+            salaries.Add(new SalaryInfoModel { varWagesYear = "2026", varWagesMonth = "12", varEmployeNo = "E-07", varEmployeName = "Li Wei", intBaseWage = 8000, intRealWages = 7311.2 });
+
+            List<SysSearchCondition> search = Search("varAssetNo", "A-001", ConditionType.Equal);
+            Show("Assets numbered A-001", assets.GetList(search), assets.GetRecordCount(search), "varAssetNo", "varAssetName", "fltBuyPrice");
+            search = Search("varSupplierName", "Paper", ConditionType.Like);
+            Show("Purchase bills from a supplier named like 'Paper'", purchases.GetList(search), purchases.GetRecordCount(search), "varSupplierName", "varAmount", "varBillDate");
+            search = Search("varWagesYear", "2026", ConditionType.Equal);
+            Show("Salaries of 2026", salaries.GetList(search), salaries.GetRecordCount(search), "varWagesMonth", "varEmployeName", "intRealWages");
         }
 
         static List<SysSearchCondition> Search(string column, string value, ConditionType type)
