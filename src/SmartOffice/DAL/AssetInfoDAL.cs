@@ -234,10 +234,8 @@ namespace SmartOffice.DAL
 					new OleDbParameter("@ID", OleDbType.Integer,4)			};
 			parameters[0].Value = ID;
 
-			AssetInfoModel model=new AssetInfoModel();
 			DataSet ds=DbHelperOleDb.Query(strSql.ToString(),parameters);
-			// A missing ID gives null rather than an empty model; the model built above is not
-			// returned.
+			// A missing ID gives null rather than an empty model.
 			if(ds.Tables[0].Rows.Count>0)
 			{
 				return DataRowToModel(ds.Tables[0].Rows[0]);

@@ -299,7 +299,6 @@ namespace SmartOffice.DAL
 					new OleDbParameter("@ID", OleDbType.Integer,4)			};
             parameters[0].Value = ID;
 
-            SmartOffice.Model.SalaryInfoModel model = new SmartOffice.Model.SalaryInfoModel();
             DataSet ds = DbHelperOleDb.Query(strSql.ToString(), parameters);
             if (ds.Tables[0].Rows.Count > 0)
             {
